@@ -30,7 +30,7 @@ sealed class Run
 
     public (double At, string Line)[] AfterSeconds(double seconds)
     {
-        Thread.Sleep((int)(seconds * 1000 - clock.ElapsedMilliseconds));
+        Thread.Sleep((int)Math.Max(0, seconds * 1000 - clock.ElapsedMilliseconds));
         return Sent();
     }
 }
