@@ -28,7 +28,7 @@ public class Host
         module.LogosSimplSharpInitialize();
         var names = new Dictionary<object, string>();
         foreach (var field in typeof(UserModuleClass_EVDAREL).GetFields(ModuleFields))
-            if (field.GetValue(module) is UShortOutput or StringOutput) names[field.GetValue(module)] = field.Name.Replace("__DOLLAR__", "$");
+            if (field.GetValue(module) is object output and (UShortOutput or StringOutput)) names[output] = field.Name.Replace("__DOLLAR__", "$");
         module.OutputChanged = (output, value) => print($"{names[output]} = {Escape(value)}");
         ((UShortParameter)Signal("CONTROL")).Value = control;
         module.FunctionMain(null);
