@@ -137,15 +137,15 @@ namespace UserModule_EVDAREL
         { 
         
         __context__.SourceCodeLine = 183;
-        SINGLE1_FB.Value = (ushort) ( 0 ) ; 
+        SINGLE1_FB.Value = 0 ; 
         __context__.SourceCodeLine = 184;
-        SINGLE2_FB.Value = (ushort) ( 0 ) ; 
+        SINGLE2_FB.Value = 0 ; 
         __context__.SourceCodeLine = 185;
-        SIDEBYSIDE_FB.Value = (ushort) ( 0 ) ; 
+        SIDEBYSIDE_FB.Value = 0 ; 
         __context__.SourceCodeLine = 186;
-        BIGANDSMALL_FB.Value = (ushort) ( 0 ) ; 
+        BIGANDSMALL_FB.Value = 0 ; 
         __context__.SourceCodeLine = 187;
-        PIP_FB.Value = (ushort) ( 0 ) ; 
+        PIP_FB.Value = 0 ; 
         
         
         }
@@ -158,12 +158,12 @@ namespace UserModule_EVDAREL
             __context__.SourceCodeLine = 194;
             P1 = (ushort) ( (Functions.Find( S1 , SOURCE ) + Functions.Length( S1 )) ) ; 
             __context__.SourceCodeLine = 196;
-            if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( S2 , SOURCE , (int)( P1 ) ) > 0)) ) 
+            if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( S2 , SOURCE , P1 ) > 0)) ) 
                 { 
                 __context__.SourceCodeLine = 198;
-                P2 = (ushort) ( Functions.Find( S2 , SOURCE , (int)( P1 ) ) ) ; 
+                P2 = (ushort) ( Functions.Find( S2 , SOURCE , P1 ) ) ; 
                 __context__.SourceCodeLine = 199;
-                return ( Functions.Mid( SOURCE , (int)( P1 ) , (int)( (P2 - P1) ) ) ) ; 
+                return ( Functions.Mid( SOURCE , P1 , P2 - P1 ) ) ; 
                 } 
             
             else 
@@ -191,7 +191,7 @@ namespace UserModule_EVDAREL
         if ( Functions.TestForTrue ( Functions.BoolToInt (SBLACK == "enabled") ) ) 
             { 
             __context__.SourceCodeLine = 218;
-            BLACK_FB.Value = (ushort) ( 1 ) ; 
+            BLACK_FB.Value = 1 ; 
             } 
         
         else 
@@ -200,7 +200,7 @@ namespace UserModule_EVDAREL
             if ( Functions.TestForTrue ( Functions.BoolToInt (SBLACK == "disabled") ) ) 
                 { 
                 __context__.SourceCodeLine = 220;
-                BLACK_FB.Value = (ushort) ( 0 ) ; 
+                BLACK_FB.Value = 0 ; 
                 } 
             
             }
@@ -216,7 +216,7 @@ namespace UserModule_EVDAREL
                 }
             
             __context__.SourceCodeLine = 227;
-            SINGLE1_FB.Value = (ushort) ( 1 ) ; 
+            SINGLE1_FB.Value = 1 ; 
             } 
         
         else 
@@ -232,7 +232,7 @@ namespace UserModule_EVDAREL
                     }
                 
                 __context__.SourceCodeLine = 233;
-                SINGLE2_FB.Value = (ushort) ( 1 ) ; 
+                SINGLE2_FB.Value = 1 ; 
                 } 
             
             else 
@@ -248,9 +248,9 @@ namespace UserModule_EVDAREL
                         }
                     
                     __context__.SourceCodeLine = 239;
-                    SIDEBYSIDE_FB.Value = (ushort) ( 1 ) ; 
+                    SIDEBYSIDE_FB.Value = 1 ; 
                     __context__.SourceCodeLine = 240;
-                    LEFT_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , (int)( 3 ) , (int)( 1 ) ) ) ) ; 
+                    LEFT_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , 3 , 1 ) ) ) ; 
                     } 
                 
                 else 
@@ -266,9 +266,9 @@ namespace UserModule_EVDAREL
                             }
                         
                         __context__.SourceCodeLine = 246;
-                        BIGANDSMALL_FB.Value = (ushort) ( 1 ) ; 
+                        BIGANDSMALL_FB.Value = 1 ; 
                         __context__.SourceCodeLine = 247;
-                        LEFT_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , (int)( 3 ) , (int)( 1 ) ) ) ) ; 
+                        LEFT_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , 3 , 1 ) ) ) ; 
                         } 
                     
                     else 
@@ -284,16 +284,16 @@ namespace UserModule_EVDAREL
                                 }
                             
                             __context__.SourceCodeLine = 253;
-                            PIP_FB.Value = (ushort) ( 1 ) ; 
+                            PIP_FB.Value = 1 ; 
                             __context__.SourceCodeLine = 254;
-                            BACKGROUND_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , (int)( 5 ) , (int)( 1 ) ) ) ) ; 
+                            BACKGROUND_INPUT_FB.Value = (ushort) ( Functions.Atoi( Functions.Mid( SVIEW , 5 , 1 ) ) ) ; 
                             __context__.SourceCodeLine = 256;
-                            SPOS  .UpdateValue ( Functions.Mid ( SVIEW , (int)( 3 ) , (int)( 2 ) )  ) ; 
+                            SPOS  .UpdateValue ( Functions.Mid ( SVIEW , 3 , 2 )  ) ; 
                             __context__.SourceCodeLine = 257;
                             if ( Functions.TestForTrue ( Functions.BoolToInt (SPOS == "TR")) ) 
                                 { 
                                 __context__.SourceCodeLine = 258;
-                                PIP_LOCATION_FB.Value = (ushort) ( 1 ) ; 
+                                PIP_LOCATION_FB.Value = 1 ; 
                                 } 
                             
                             else 
@@ -302,7 +302,7 @@ namespace UserModule_EVDAREL
                                 if ( Functions.TestForTrue ( Functions.BoolToInt (SPOS == "TL")) ) 
                                     { 
                                     __context__.SourceCodeLine = 260;
-                                    PIP_LOCATION_FB.Value = (ushort) ( 2 ) ; 
+                                    PIP_LOCATION_FB.Value = 2 ; 
                                     } 
                                 
                                 else 
@@ -311,7 +311,7 @@ namespace UserModule_EVDAREL
                                     if ( Functions.TestForTrue ( Functions.BoolToInt (SPOS == "BR")) ) 
                                         { 
                                         __context__.SourceCodeLine = 262;
-                                        PIP_LOCATION_FB.Value = (ushort) ( 3 ) ; 
+                                        PIP_LOCATION_FB.Value = 3 ; 
                                         } 
                                     
                                     else 
@@ -320,7 +320,7 @@ namespace UserModule_EVDAREL
                                         if ( Functions.TestForTrue ( Functions.BoolToInt (SPOS == "BL")) ) 
                                             { 
                                             __context__.SourceCodeLine = 264;
-                                            PIP_LOCATION_FB.Value = (ushort) ( 4 ) ; 
+                                            PIP_LOCATION_FB.Value = 4 ; 
                                             } 
                                         
                                         }
@@ -390,7 +390,7 @@ namespace UserModule_EVDAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.TestForTrue(  (POLL  .Value) == 1  ) && Functions.TestForTrue(  (READYTOPOLL == 1)  )) )) ) 
                         {
                         __context__.SourceCodeLine = 294;
-                        READYTOPOLL = (ushort) ( 0 ) ; 
+                        READYTOPOLL = 0 ; 
                         __context__.SourceCodeLine = 295;
                         MakeString ( TX__DOLLAR__ , "{0}GET{1}", D1 , D2 ) ; 
                         __context__.SourceCodeLine = 296;
@@ -421,7 +421,7 @@ namespace UserModule_EVDAREL
             
                 
                 __context__.SourceCodeLine = 297;
-                READYTOPOLL = (ushort) ( 1 ) ; 
+                READYTOPOLL = 1 ; 
             
         
         }
@@ -734,7 +734,7 @@ object ADV_SIDEBYSIDE_OnPush_13 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 349;
         RetimeWait ( 0 , "WAITTOPOLL" ) ;
         __context__.SourceCodeLine = 350;
-        MakeString ( TX__DOLLAR__ , "{0}SS{1:d}{2}", D1 , (short)ILEFT , D2 ) ; 
+        MakeString ( TX__DOLLAR__ , "{0}SS{1:d}{2}", D1 , ILEFT , D2 ) ; 
         
         
     }
@@ -755,7 +755,7 @@ object ADV_BIGANDSMALL_OnPush_14 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 355;
         RetimeWait ( 0 , "WAITTOPOLL" ) ;
         __context__.SourceCodeLine = 356;
-        MakeString ( TX__DOLLAR__ , "{0}BS{1:d}{2}", D1 , (short)ILEFT , D2 ) ; 
+        MakeString ( TX__DOLLAR__ , "{0}BS{1:d}{2}", D1 , ILEFT , D2 ) ; 
         
         
     }
@@ -776,7 +776,7 @@ object ADV_PIP_OnPush_15 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 361;
         RetimeWait ( 0 , "WAITTOPOLL" ) ;
         __context__.SourceCodeLine = 362;
-        MakeString ( TX__DOLLAR__ , "{0}PP{1}{2:d}{3}", D1 , SPIP[ IPIP ] , (short)IBKGND , D2 ) ; 
+        MakeString ( TX__DOLLAR__ , "{0}PP{1}{2:d}{3}", D1 , SPIP[ IPIP ] , IBKGND , D2 ) ; 
         
         
     }
@@ -798,7 +798,7 @@ object PIP_LOCATION_OnChange_16 ( Object __EventInfo__ )
         if ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.TestForTrue(  (PIP_LOCATION  .UshortValue > 0)  ) && Functions.TestForTrue(  (PIP_LOCATION  .UshortValue <= 4)  )) ) ) ) 
             {
             __context__.SourceCodeLine = 369;
-            IPIP = (ushort) ( PIP_LOCATION  .UshortValue ) ; 
+            IPIP = PIP_LOCATION  .UshortValue ; 
             } 
         
         else 
@@ -827,7 +827,7 @@ object ADV_LEFT_INPUT_OnChange_17 ( Object __EventInfo__ )
         if ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.TestForTrue(  (ADV_LEFT_INPUT  .UshortValue > 0)  ) && Functions.TestForTrue(  (ADV_LEFT_INPUT  .UshortValue <= 2)  )) ) ) ) 
             {
             __context__.SourceCodeLine = 381;
-            ILEFT = (ushort) ( ADV_LEFT_INPUT  .UshortValue ) ; 
+            ILEFT = ADV_LEFT_INPUT  .UshortValue ; 
             } 
         
         else 
@@ -856,7 +856,7 @@ object ADV_BACKGROUND_INPUT_OnChange_18 ( Object __EventInfo__ )
         if ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.TestForTrue(  (ADV_BACKGROUND_INPUT  .UshortValue > 0)  ) && Functions.TestForTrue(  (ADV_BACKGROUND_INPUT  .UshortValue <= 2)  )) ) ) ) 
             {
             __context__.SourceCodeLine = 393;
-            IBKGND = (ushort) ( ADV_BACKGROUND_INPUT  .UshortValue ) ; 
+            IBKGND = ADV_BACKGROUND_INPUT  .UshortValue ; 
             } 
         
         else 
@@ -880,11 +880,11 @@ public override object FunctionMain (  object __obj__ )
         SplusExecutionContext __context__ = SplusFunctionMainStartCode();
         
         __context__.SourceCodeLine = 403;
-        IPIP = (ushort) ( 3 ) ; 
+        IPIP = 3 ; 
         __context__.SourceCodeLine = 404;
-        ILEFT = (ushort) ( 1 ) ; 
+        ILEFT = 1 ; 
         __context__.SourceCodeLine = 405;
-        IBKGND = (ushort) ( 1 ) ; 
+        IBKGND = 1 ; 
         __context__.SourceCodeLine = 407;
         SPIP [1]  .UpdateValue ( "TR"  ) ; 
         __context__.SourceCodeLine = 408;
@@ -894,7 +894,7 @@ public override object FunctionMain (  object __obj__ )
         __context__.SourceCodeLine = 410;
         SPIP [4]  .UpdateValue ( "BL"  ) ; 
         __context__.SourceCodeLine = 412;
-        READYTOPOLL = (ushort) ( 1 ) ; 
+        READYTOPOLL = 1 ; 
         __context__.SourceCodeLine = 414;
         if ( Functions.TestForTrue ( Functions.BoolToInt (CONTROL  .Value == 1)) ) 
             {
