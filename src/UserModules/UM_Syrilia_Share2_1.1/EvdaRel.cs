@@ -109,9 +109,9 @@ namespace UserModule_EVDAREL
             CrestronString SDELIMITER;
             CrestronString[] SPIP;
             private WaitFunction WAITTOPOLL_Callback;
-            private WaitFunction __SPLS_TMPVAR__WAITLABEL_0___Callback;
-            private WaitFunction __SPLS_TMPVAR__WAITLABEL_1___Callback;
-            private WaitFunction __SPLS_TMPVAR__WAITLABEL_2___Callback;
+            private WaitFunction WAITTOGETAFTERREBOOT_Callback;
+            private WaitFunction WAITTOREBOOTAFTERFACTORYDEFAULT_Callback;
+            private WaitFunction WAITTOGETAFTERFACTORYDEFAULT_Callback;
             object SAVEASDEFAULT_OnPush_8 ( Object __EventInfo__ )
             
                 { 
@@ -608,7 +608,7 @@ object REBOOTDEVICE_OnPush_10 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 323;
         MakeString ( TX__DOLLAR__ , "{0}RST{1}", D1 , D2 ) ; 
         __context__.SourceCodeLine = 324;
-        CreateWait ( "__SPLS_TMPVAR__WAITLABEL_0__" , 1000 , __SPLS_TMPVAR__WAITLABEL_0___Callback ) ;
+        CreateWait ( "WAITTOGETAFTERREBOOT" , 1000 , WAITTOGETAFTERREBOOT_Callback ) ;
         
         
     }
@@ -618,7 +618,7 @@ object REBOOTDEVICE_OnPush_10 ( Object __EventInfo__ )
     
 }
 
-public void __SPLS_TMPVAR__WAITLABEL_0___CallbackFn( object stateInfo )
+public void WAITTOGETAFTERREBOOT_CallbackFn( object stateInfo )
 {
 
 
@@ -649,7 +649,7 @@ object FACTORYDEFAULT_OnPush_11 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 330;
         MakeString ( TX__DOLLAR__ , "{0}RSTR{1}", D1 , D2 ) ; 
         __context__.SourceCodeLine = 331;
-        CreateWait ( "__SPLS_TMPVAR__WAITLABEL_1__" , 400 , __SPLS_TMPVAR__WAITLABEL_1___Callback ) ;
+        CreateWait ( "WAITTOREBOOTAFTERFACTORYDEFAULT" , 400 , WAITTOREBOOTAFTERFACTORYDEFAULT_Callback ) ;
         
         
     }
@@ -659,7 +659,7 @@ object FACTORYDEFAULT_OnPush_11 ( Object __EventInfo__ )
     
 }
 
-public void __SPLS_TMPVAR__WAITLABEL_1___CallbackFn( object stateInfo )
+public void WAITTOREBOOTAFTERFACTORYDEFAULT_CallbackFn( object stateInfo )
 {
 
 
@@ -673,7 +673,7 @@ public void __SPLS_TMPVAR__WAITLABEL_1___CallbackFn( object stateInfo )
             __context__.SourceCodeLine = 333;
             MakeString ( TX__DOLLAR__ , "{0}RST{1}", D1 , D2 ) ; 
             __context__.SourceCodeLine = 334;
-            CreateWait ( "__SPLS_TMPVAR__WAITLABEL_2__" , 1000 , __SPLS_TMPVAR__WAITLABEL_2___Callback ) ;
+            CreateWait ( "WAITTOGETAFTERFACTORYDEFAULT" , 1000 , WAITTOGETAFTERFACTORYDEFAULT_Callback ) ;
             
         
         
@@ -683,7 +683,7 @@ public void __SPLS_TMPVAR__WAITLABEL_1___CallbackFn( object stateInfo )
 }
 
 
-public void __SPLS_TMPVAR__WAITLABEL_2___CallbackFn( object stateInfo )
+public void WAITTOGETAFTERFACTORYDEFAULT_CallbackFn( object stateInfo )
 {
 
 
@@ -1047,9 +1047,9 @@ public override object FunctionMain (  object __obj__ )
         
         
         WAITTOPOLL_Callback = new WaitFunction( WAITTOPOLL_CallbackFn );
-        __SPLS_TMPVAR__WAITLABEL_0___Callback = new WaitFunction( __SPLS_TMPVAR__WAITLABEL_0___CallbackFn );
-        __SPLS_TMPVAR__WAITLABEL_1___Callback = new WaitFunction( __SPLS_TMPVAR__WAITLABEL_1___CallbackFn );
-        __SPLS_TMPVAR__WAITLABEL_2___Callback = new WaitFunction( __SPLS_TMPVAR__WAITLABEL_2___CallbackFn );
+        WAITTOGETAFTERREBOOT_Callback = new WaitFunction( WAITTOGETAFTERREBOOT_CallbackFn );
+        WAITTOREBOOTAFTERFACTORYDEFAULT_Callback = new WaitFunction( WAITTOREBOOTAFTERFACTORYDEFAULT_CallbackFn );
+        WAITTOGETAFTERFACTORYDEFAULT_Callback = new WaitFunction( WAITTOGETAFTERFACTORYDEFAULT_CallbackFn );
         
         
         RX__DOLLAR__ .OnSerialChange.Add( new InputChangeHandlerWrapper( RX__DOLLAR___OnChange_0, false ) );
